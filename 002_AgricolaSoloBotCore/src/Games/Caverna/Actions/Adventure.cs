@@ -1,0 +1,15 @@
+using System.ComponentModel;
+using AgricolaSoloBot.Core.Attributes;
+
+namespace AgricolaSoloBot.Core.Games.Caverna.Actions
+{
+    /// <summary>
+    /// Stage 4 card, added in rounds 10 to 12.
+    /// </summary>
+    [Stage(4)]
+    [DisplayName("Adventure")]
+    public class Adventure : AgricolaSoloBot.Core.Actions.Action
+    {
+        
+    }
+}

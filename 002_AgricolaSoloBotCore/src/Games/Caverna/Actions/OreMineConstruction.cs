@@ -1,0 +1,15 @@
+using System.ComponentModel;
+using AgricolaSoloBot.Core.Attributes;
+
+namespace AgricolaSoloBot.Core.Games.Caverna.Actions
+{
+    /// <summary>
+    /// Stage 1 card, added to the deck in rounds 1 to 3.
+    /// </summary>
+    [Stage(1)]
+    [DisplayName("Ore mine construction")]
+    public class OreMineConstruction : AgricolaSoloBot.Core.Actions.Action
+    {
+        
+    }
+}

@@ -1,0 +1,15 @@
+using System.ComponentModel;
+using AgricolaSoloBot.Core.Attributes;
+
+namespace AgricolaSoloBot.Core.Games.Caverna.Actions
+{
+    /// <summary>
+    /// Stage 0 means this card is in the bot's deck from the start.
+    /// </summary>
+    [Stage(0)]
+    [DisplayName("Ore mining")]
+    public class OreMining : AgricolaSoloBot.Core.Actions.Action
+    {
+        
+    }
+}
