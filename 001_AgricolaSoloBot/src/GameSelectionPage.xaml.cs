@@ -43,8 +43,8 @@ namespace AgricolaSoloBot
         }
 
         /// <summary>
-        /// This button steps through the games rather than cancelling; the order Agricola, Caverna,
-        /// Ceylon must match what GameMenuOptions.GetNextOption reports, since UpdateUI labels the
+        /// This button steps through the games rather than cancelling; the order Agricola,
+        /// AgricolaAllCreaturesBigAndSmall, Caverna must match what GameMenuOptions.GetNextOption reports, since UpdateUI labels the
         /// button with the next option's short name.
         /// </summary>
         private async void Cancel_OnClicked(object sender, EventArgs e)
@@ -52,12 +52,12 @@ namespace AgricolaSoloBot
             switch (SelectedGameOption)
             {
                 case Core.Games.GameOption.Agricola:
+                    SelectedGameOption = Core.Games.GameOption.AgricolaAllCreaturesBigAndSmall;
+                    break;
+                case Core.Games.GameOption.AgricolaAllCreaturesBigAndSmall:
                     SelectedGameOption = Core.Games.GameOption.Caverna;
                     break;
                 case Core.Games.GameOption.Caverna:
-                    SelectedGameOption = Core.Games.GameOption.Ceylon;
-                    break;
-                case Core.Games.GameOption.Ceylon:
                     SelectedGameOption = Core.Games.GameOption.Agricola;
                     break;
             }

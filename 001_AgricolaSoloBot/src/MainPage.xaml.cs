@@ -48,7 +48,7 @@ namespace AgricolaSoloBot
 
             // Checked after NextRound, so the click that ends the final round closes the page
             // instead of showing a new round.
-            if (_gameState.GameStatus == GameStatus.GameOver)
+            if (_gameState.GameStatus == GameStatus.Finished)
             {
                 await Navigation.PopModalAsync();
             }
@@ -131,7 +131,7 @@ namespace AgricolaSoloBot
                 BotActionButton.IsVisible = false;
                 NextRoundButton.IsVisible = true;
                 // On the final round the same button reads "Finish Game"; clicking it pops the
-                // page once NextRound reports GameOver.
+                // page once NextRound reports Finished.
                 if (_gameState.Round == _gameState.GameInfo.FinalRound)
                 {
                     NextRoundButton.Text = "Finish Game";

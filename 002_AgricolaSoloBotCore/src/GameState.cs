@@ -14,7 +14,16 @@ namespace AgricolaSoloBot.Core
     {
         public GameInfo GameInfo { get; set; }
 
-        public GameStatus GameStatus { get; private set; }
+        private GameStatus _gameStatus;
+
+        /// <summary>
+        /// Reads RoundOver once the bot of a game in progress has no worker left this round.
+        /// </summary>
+        public GameStatus GameStatus
+        {
+            get => _gameStatus == GameStatus.InProgress && Bot.WorkersAvailable == 0 ? GameStatus.RoundOver : _gameStatus;
+            private set => _gameStatus = value;
+        }
 
         public int Round { get; private set; }
 

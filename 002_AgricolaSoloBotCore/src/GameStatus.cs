@@ -7,5 +7,6 @@ public enum GameStatus
 {
     WaitingToStart,
     InProgress,
+    RoundOver,
     Finished
 }

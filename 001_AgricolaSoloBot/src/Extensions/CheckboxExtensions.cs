@@ -13,8 +13,8 @@ namespace AgricolaSoloBot.Extensions
         /// <summary>
         /// Getter and setter names must follow Get/Set plus "NumericId" for XAML to find them.
         /// </summary>
-        public static int GetNumericId(BindableObject view) => (int)view.GetValue(NumericIdProperty);
-        public static void SetNumericId(BindableObject view, int value) => view.SetValue(NumericIdProperty, value);
+        public static int GetNumericId(this BindableObject view) => (int)view.GetValue(NumericIdProperty);
+        public static void SetNumericId(this BindableObject view, int value) => view.SetValue(NumericIdProperty, value);
 
     }
 }

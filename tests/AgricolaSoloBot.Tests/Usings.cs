@@ -1,0 +1,4 @@
+using Xunit;
+
+// Xamarin.Forms keeps static state (the platform, Application.Current, MessagingCenter).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
