@@ -44,8 +44,8 @@ namespace AgricolaSoloBot
 
         /// <summary>
         /// This button steps through the games rather than cancelling; the order Agricola,
-        /// AgricolaAllCreaturesBigAndSmall, Caverna must match what GameMenuOptions.GetNextOption reports, since UpdateUI labels the
-        /// button with the next option's short name.
+        /// AgricolaAllCreaturesBigAndSmall, Caverna must match what GameMenuOptions.GetNextOption
+        /// reports, since UpdateUI labels the button with the next option's short name.
         /// </summary>
         private async void Cancel_OnClicked(object sender, EventArgs e)
         {

@@ -1,5 +1,6 @@
 // Stands in for the phone's UI thread: what the app posts back to it (awaited continuations) waits
 // in a queue until the phone runs it.
+using System;
 using System.Collections.Concurrent;
 using System.Threading;
 
@@ -19,7 +20,7 @@ namespace Phone
         /// <summary>
         /// Runs the queue until the app's handlers have all finished, or one waits on an alert.
         /// </summary>
-        public void RunPending(System.Func<bool> alertShown)
+        public void RunPending(Func<bool> alertShown)
         {
             while (_queue.TryTake(out var work) || (_running > 0 && !alertShown() && _queue.TryTake(out work, Timeout.Infinite)))
             {

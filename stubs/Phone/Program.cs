@@ -2,6 +2,7 @@
 // element whose number is typed; an alert is answered the same way.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using AgricolaSoloBot;
@@ -15,7 +16,7 @@ namespace Phone
         /// <summary>
         /// The phone's screen; what the app itself writes to the console goes to the log (stderr).
         /// </summary>
-        private static System.IO.TextWriter Screen;
+        private static TextWriter Screen;
 
         public static void Main()
         {
@@ -30,7 +31,7 @@ namespace Phone
             var app = new App();
             while (true)
             {
-                var taps = new List<System.Action>();
+                var taps = new List<Action>();
                 var page = app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage;
                 page.IsPlatformEnabled = true;
                 Screen.WriteLine();
@@ -68,7 +69,7 @@ namespace Phone
         /// <summary>
         /// Prints the visible elements in order; buttons, checkboxes and tappable views are numbered.
         /// </summary>
-        private static void Show(Element element, List<System.Action> taps)
+        private static void Show(Element element, List<Action> taps)
         {
             if (element is VisualElement { IsVisible: false })
             {
@@ -109,7 +110,7 @@ namespace Phone
             }
         }
 
-        private static void Offer(List<System.Action> taps, string text, System.Action tap)
+        private static void Offer(List<Action> taps, string text, Action tap)
         {
             taps.Add(tap);
             Screen.WriteLine($"  {taps.Count}. {text}");
