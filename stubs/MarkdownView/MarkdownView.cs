@@ -76,9 +76,6 @@ namespace MarkdownView
                     case LiteralInline literal:
                         text.Spans.Add(new Span { Text = literal.Content.ToString(), FontAttributes = attributes });
                         break;
-                    case CodeInline code:
-                        text.Spans.Add(new Span { Text = code.Content, FontAttributes = attributes });
-                        break;
                     case LineBreakInline _:
                         text.Spans.Add(new Span { Text = " " });
                         break;
