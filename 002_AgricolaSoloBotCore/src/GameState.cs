@@ -107,7 +107,7 @@ namespace AgricolaSoloBot.Core
         /// </summary>
         public string GetNameOfLastAddedAction()
         {
-            var t = _actionsAdded.LastOrDefault();
+            var t = _actionsAdded?.LastOrDefault();
             if (t != null)
             {
                 var attribute = t.GetCustomAttribute(typeof(DisplayNameAttribute));

@@ -22,13 +22,8 @@ public class AgricolaAcbas : GameInfo
     /// </summary>
     protected override Dictionary<int, int[]> Stages => new Dictionary<int, int[]>();
 
-    /// <summary>
-    /// The constructor keeps the settings value, but no code in this class reads it.
-    /// </summary>
-    private int _settingsValue;
-    
     public AgricolaAcbas(int settingsValue) {
-        _settingsValue = settingsValue;
+        SettingsValue = settingsValue;
     }
 
     public override List<Type> GetEarlyRoundDiscards()

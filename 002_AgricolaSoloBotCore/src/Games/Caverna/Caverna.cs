@@ -4,16 +4,13 @@ using System.Collections.Generic;
 namespace AgricolaSoloBot.Core.Games.Caverna
 {
     /// <summary>
-    /// Keeps its settings value in its own field and not in the base SettingsValue, so
-    /// settings-based inclusion uses the base value.
+    /// Keeps its settings value in the base SettingsValue, which settings-based inclusion reads.
     /// </summary>
     public class Caverna : GameInfo
     {
-        private int _settingsValue;
-
         public Caverna(int settingsValue)
         {
-            _settingsValue = settingsValue;
+            SettingsValue = settingsValue;
         }
         public override string Name => "Caverna";
         public override int FinalRound => 12;
