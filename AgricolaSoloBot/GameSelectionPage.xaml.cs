@@ -43,11 +43,11 @@ namespace AgricolaSoloBot
         }
 
         /// <summary>
-        /// This button steps through the games rather than cancelling; the order Agricola,
-        /// AgricolaAllCreaturesBigAndSmall, Caverna must match what GameMenuOptions.GetNextOption
-        /// reports, since UpdateUI labels the button with the next option's short name.
+        /// Steps through the games; the order Agricola, AgricolaAllCreaturesBigAndSmall, Caverna
+        /// must match what GameMenuOptions.GetNextOption reports, since UpdateUI labels the button
+        /// with the next option's short name.
         /// </summary>
-        private async void Cancel_OnClicked(object sender, EventArgs e)
+        private async void SwitchGame_OnClicked(object sender, EventArgs e)
         {
             switch (SelectedGameOption)
             {
@@ -126,8 +126,8 @@ namespace AgricolaSoloBot
             GameTitleFrame.BackgroundColor = currentOption.BackgroundColour;
             GameDescription.Text = currentOption.Description;
 
-            Cancel.Text = $"Switch to {nextOption.GetShortName()} >";
-            Cancel.BackgroundColor = nextOption.BackgroundColour;
+            SwitchGame.Text = $"Switch to {nextOption.GetShortName()} >";
+            SwitchGame.BackgroundColor = nextOption.BackgroundColour;
 
             // Clearing first stops rows from the previously selected game remaining and being read
             // by StartGame_OnClicked.

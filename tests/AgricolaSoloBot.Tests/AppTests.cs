@@ -52,7 +52,7 @@ public class AppTests : IDisposable
 
         Assert.Equal("Agricola Solo Bot", page.FindByName<Label>("GameTitle").Text);
         Assert.Equal(["Add Side Job action tile", "Add extra 2-player action tile"], Texts(page.FindByName<StackLayout>("SettingsList")));
-        Assert.Equal("Switch to Agricola ACBaS >", page.FindByName<Button>("Cancel").Text);
+        Assert.Equal("Switch to Agricola ACBaS >", page.FindByName<Button>("SwitchGame").Text);
     }
 
     [Fact]
@@ -68,17 +68,17 @@ public class AppTests : IDisposable
 
         foreach (var (title, settingsShown, next) in expected)
         {
-            page.FindByName<Button>("Cancel").SendClicked();
+            page.FindByName<Button>("SwitchGame").SendClicked();
             Assert.Equal(title, page.FindByName<Label>("GameTitle").Text);
             Assert.Equal(settingsShown, page.FindByName<Frame>("SettingsFrame").IsVisible);
-            Assert.Equal(next, page.FindByName<Button>("Cancel").Text);
+            Assert.Equal(next, page.FindByName<Button>("SwitchGame").Text);
         }
     }
 
     [Fact]
     public void HelpLink_ShowsTheSelectedGamesHelp_AndBackReturns()
     {
-        Top.FindByName<Button>("Cancel").SendClicked();
+        Top.FindByName<Button>("SwitchGame").SendClicked();
         var instructions = Top.FindByName<Label>("GameInstructions");
         var link = instructions.FormattedText.Spans.Single(x => x.GestureRecognizers.Any());
 
@@ -153,8 +153,8 @@ public class AppTests : IDisposable
     [Fact]
     public void NextRound_PlaysCavernaThroughToFinishGame()
     {
-        Top.FindByName<Button>("Cancel").SendClicked();
-        Top.FindByName<Button>("Cancel").SendClicked();
+        Top.FindByName<Button>("SwitchGame").SendClicked();
+        Top.FindByName<Button>("SwitchGame").SendClicked();
         var page = StartGame();
         var rounds = new List<string>();
         while (Top == page)
