@@ -172,11 +172,6 @@ namespace AgricolaSoloBot
             {
                 SettingsFrame.IsVisible = false;
             }
-
-            foreach (var child in SettingsList.Children)
-            {
-                var name = child.GetType().Name;
-            }
         }
 
         private void ShowAgricolaInstructions()
