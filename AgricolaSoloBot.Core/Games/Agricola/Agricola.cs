@@ -73,5 +73,5 @@ public class Agricola : GameInfo
     /// </summary>
     public override bool CanAddNewWorker(int round) => round is 9 or 12;
 
-    public override Type? GetSpecificActionForRound(int round) => null;
+    public override Type GetSpecificActionForRound(int round) => null;
 }

@@ -56,5 +56,5 @@ public class AgricolaAcbas : GameInfo
     /// </summary>
     public override bool CanAddNewWorker(int round) => false;
 
-    public override Type? GetSpecificActionForRound(int round) => null;
+    public override Type GetSpecificActionForRound(int round) => null;
 }
