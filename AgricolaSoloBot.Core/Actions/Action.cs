@@ -15,9 +15,9 @@ public abstract class Action
     /// </summary>
     public override string ToString()
     {
-        var displayNameAttribute = GetType().GetCustomAttribute(typeof(DisplayNameAttribute));
+        var displayNameAttribute = GetType().GetCustomAttribute<DisplayNameAttribute>();
         if (displayNameAttribute != null) {
-            return ((DisplayNameAttribute)displayNameAttribute).DisplayName;
+            return displayNameAttribute.DisplayName;
         }
         return GetType().Name;
     }
@@ -29,7 +29,7 @@ public abstract class Action
     /// </summary>
     public List<string> GetResourcesProvided()
     {
-        var attribute = GetType().GetCustomAttribute(typeof(ProvidesResourcesAttribute)) as ProvidesResourcesAttribute;
+        var attribute = GetType().GetCustomAttribute<ProvidesResourcesAttribute>();
         if (attribute != null) {
             return attribute.Resources;
         }
@@ -42,7 +42,7 @@ public abstract class Action
     /// </summary>
     public List<string> GetResourcesRequired()
     {
-        var attribute = GetType().GetCustomAttribute(typeof(RequiresResourcesAttribute)) as RequiresResourcesAttribute;
+        var attribute = GetType().GetCustomAttribute<RequiresResourcesAttribute>();
         if (attribute != null) {
             return attribute.Resources;
         }
