@@ -21,7 +21,7 @@ namespace AgricolaSoloBot.Core.Games
         public abstract int MaxWorkers { get; }
         public abstract int StartingWorkers { get; }
 
-        protected abstract string ResourcesNamespace { get; }
+        protected abstract string ActionsNamespace { get; }
 
         protected List<Type> ActionTypes
         {
@@ -36,7 +36,7 @@ namespace AgricolaSoloBot.Core.Games
                 // subclasses are ignored.
                 var allActions = Assembly.GetAssembly(typeof(Action)).GetTypes()
                     .Where(x => x.Namespace != null 
-                                && x.Namespace.Contains(ResourcesNamespace) 
+                                && x.Namespace.Contains(ActionsNamespace) 
                                 && x.IsClass 
                                 && !x.IsAbstract 
                                 && x.BaseType == typeof(Action))

@@ -14,7 +14,7 @@ public class Agricola : GameInfo
     public override int FinalRound => 14;
     public override int StartingWorkers => 2;
     public override int MaxWorkers => 5;
-    protected override string ResourcesNamespace => "AgricolaSoloBot.Core.Games.Agricola";
+    protected override string ActionsNamespace => "AgricolaSoloBot.Core.Games.Agricola";
     public override int[] SkippedRounds => [];
     
     private AgricolaSettings _settings;

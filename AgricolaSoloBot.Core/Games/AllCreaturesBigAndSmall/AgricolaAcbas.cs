@@ -15,7 +15,7 @@ public class AgricolaAcbas : GameInfo
     public override int FinalRound => 8;
     public override int StartingWorkers => 3;
     public override int MaxWorkers => 3;
-    protected override string ResourcesNamespace => "AgricolaSoloBot.Core.Games.AllCreaturesBigAndSmall";
+    protected override string ActionsNamespace => "AgricolaSoloBot.Core.Games.AllCreaturesBigAndSmall";
     public override int[] SkippedRounds => [];
     /// <summary>
     /// Empty stage map, so no round-to-stage grouping applies; every action here is tagged stage 0.

@@ -17,7 +17,7 @@ namespace AgricolaSoloBot.Core.Games.Caverna
         public override int StartingWorkers => 2;
         public override int MaxWorkers => 5;
         
-        protected override string ResourcesNamespace => "AgricolaSoloBot.Core.Games.Caverna";
+        protected override string ActionsNamespace => "AgricolaSoloBot.Core.Games.Caverna";
 
         /// <summary>
         /// Round 9 is skipped, so stage 3 adds only rounds 7 and 8, and the game ends after round
