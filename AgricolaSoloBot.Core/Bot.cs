@@ -96,21 +96,21 @@ namespace AgricolaSoloBot.Core
         public void ApplyEarlyRoundRestrictions()
         {
             var toDiscard = _gameState.GameInfo.GetEarlyRoundDiscards();
-            foreach (var obj in toDiscard)
+            foreach (var type in toDiscard)
             {
-                DiscardCards(obj);
+                DiscardCards(type);
             }
 
             var toCoolDown = _gameState.GameInfo.GetEarlyRoundCooldowns();
-            foreach (var obj in toCoolDown)
+            foreach (var type in toCoolDown)
             {
-                CooldownCards(obj);
+                CooldownCards(type);
             }
 
             var toFavour = _gameState.GameInfo.GetEarlyRoundFavourites();
-            foreach (var obj in toFavour)
+            foreach (var type in toFavour)
             {
-                IncreaseLikelihood(obj);
+                IncreaseLikelihood(type);
             }
         }
 
@@ -127,8 +127,8 @@ namespace AgricolaSoloBot.Core
 
         private void CooldownCards(Type type)
         {
-            var discard = _botDeck.Where(x => x.GetType() == type);
-            _coolDown.AddRange(discard);
+            var coolDown = _botDeck.Where(x => x.GetType() == type);
+            _coolDown.AddRange(coolDown);
             _botDeck.RemoveAll(x => x.GetType() == type);
         }
 
@@ -197,10 +197,10 @@ namespace AgricolaSoloBot.Core
             if (wishesForChildren.Contains(CurrentActionSelection.GetType()))
             {
                 _wishesForChildren++;
-                // Starting from 2 workers, each wish action used adds one. With MaxWorkers 5, the
-                // third use gives 2 + 3 = 5, and every wish type is then removed from all piles
-                // for good.
-                if (2 + _wishesForChildren >= _gameState.GameInfo.MaxWorkers)
+                // Starting from StartingWorkers, each wish action used adds one. With 2 starting
+                // workers and MaxWorkers 5, the third use gives 2 + 3 = 5, and every wish type is
+                // then removed from all piles for good.
+                if (_gameState.GameInfo.StartingWorkers + _wishesForChildren >= _gameState.GameInfo.MaxWorkers)
                 {
                     foreach (var wishType in wishesForChildren)
                     {
